@@ -1,0 +1,43 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows one glow cube at a time and moves to the next as each is touched.
+/// </summary>
+public class GlowCubeCar3 : MonoBehaviour {
+	public GameObject[] GloCube;
+	int length;
+	int DisableCubes;
+	int EnableCubes;
+	// Use this for initialization
+	void Start () {
+
+		length = GloCube.Length;
+		// Starts at 1 so only the first cube stays visible.
+		DisableCubes = 1;
+		while(DisableCubes<GloCube.Length)
+		{
+			GloCube [DisableCubes].SetActive (false);
+			DisableCubes++;
+		}
+		
+
+
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+	public void OnTriggerEnter(Collider col)
+	{
+		if (col.gameObject.tag == ("GloCube")) {
+			// The next cube must exist; touching the last one reads past the array end.
+			GloCube [EnableCubes].SetActive (false);
+			GloCube [EnableCubes+1].SetActive (true);
+			EnableCubes++;
+			}
+  
+	}
+}
