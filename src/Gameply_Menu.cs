@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows only the level object matching the easy-mode selection and hides the other eleven, so
-/// exactly one level layout is live in the scene.
+/// Shows only the level object matching the selection of the loaded difficulty and hides the other
+/// eleven, so exactly one level layout is live in the scene.
 /// </summary>
 public class Gameply_Menu : MonoBehaviour {
 	public GameObject Lev_1;
@@ -22,9 +22,9 @@ public class Gameply_Menu : MonoBehaviour {
 	{
         AdsManager.Instance.DestroyNativeSmallBottomLeft();
         AdsManager.Instance.DestroyNativeSmallBottomRight();
-        // Reads EASY_LS.LevelSelected only; a level chosen through HARD_LS or NORMAL_LS does not
-        // change which layout appears here.
-        if (EASY_LS.LevelSelected == 1)
+        // Scenes 2, 3 and 4 are the easy, normal and hard levels; each reads its own selection.
+        int levelSelected = Application.loadedLevel == 3 ? NORMAL_LS.LevelSelected : Application.loadedLevel == 4 ? HARD_LS.LevelSelected : EASY_LS.LevelSelected;
+        if (levelSelected == 1)
 		{
 			// Each branch sets all twelve objects explicitly, so whatever active state they were
 			// saved with in the scene is overridden.
@@ -42,7 +42,7 @@ public class Gameply_Menu : MonoBehaviour {
 			Lev_12.SetActive(false);
 
 		}
-		else if (EASY_LS.LevelSelected == 2)
+		else if (levelSelected == 2)
 		{
 			Lev_1.SetActive(false);
 			Lev_2.SetActive(true);
@@ -57,7 +57,7 @@ public class Gameply_Menu : MonoBehaviour {
 			Lev_11.SetActive(false);
 			Lev_12.SetActive(false);
 		}
-		else if (EASY_LS.LevelSelected == 3)
+		else if (levelSelected == 3)
 		{
 			Lev_1.SetActive(false);
 			Lev_2.SetActive(false);
@@ -72,7 +72,7 @@ public class Gameply_Menu : MonoBehaviour {
 			Lev_11.SetActive(false);
 			Lev_12.SetActive(false);
 		}
-		else if (EASY_LS.LevelSelected == 4)
+		else if (levelSelected == 4)
 		{
 			Lev_1.SetActive(false);
 			Lev_2.SetActive(false);
@@ -87,7 +87,7 @@ public class Gameply_Menu : MonoBehaviour {
 			Lev_11.SetActive(false);
 			Lev_12.SetActive(false);
 		}
-		else if (EASY_LS.LevelSelected == 5)
+		else if (levelSelected == 5)
 		{
 			Lev_1.SetActive(false);
 			Lev_2.SetActive(false);
@@ -102,7 +102,7 @@ public class Gameply_Menu : MonoBehaviour {
 			Lev_11.SetActive(false);
 			Lev_12.SetActive(false);
 		}
-		else if (EASY_LS.LevelSelected == 6)
+		else if (levelSelected == 6)
 		{
 			Lev_1.SetActive(false);
 			Lev_2.SetActive(false);
@@ -117,7 +117,7 @@ public class Gameply_Menu : MonoBehaviour {
 			Lev_11.SetActive(false);
 			Lev_12.SetActive(false);
 		}
-		else if (EASY_LS.LevelSelected == 7)
+		else if (levelSelected == 7)
 		{
 			Lev_1.SetActive(false);
 			Lev_2.SetActive(false);
@@ -132,7 +132,7 @@ public class Gameply_Menu : MonoBehaviour {
 			Lev_11.SetActive(false);
 			Lev_12.SetActive(false);
 		}
-		else if (EASY_LS.LevelSelected == 8)
+		else if (levelSelected == 8)
 		{
 			Lev_1.SetActive(false);
 			Lev_2.SetActive(false);
@@ -147,7 +147,7 @@ public class Gameply_Menu : MonoBehaviour {
 			Lev_11.SetActive(false);
 			Lev_12.SetActive(false);
 		}
-		else if (EASY_LS.LevelSelected == 9)
+		else if (levelSelected == 9)
 		{
 			Lev_1.SetActive(false);
 			Lev_2.SetActive(false);
@@ -162,7 +162,7 @@ public class Gameply_Menu : MonoBehaviour {
 			Lev_11.SetActive(false);
 			Lev_12.SetActive(false);
 		}
-		else if (EASY_LS.LevelSelected == 10)
+		else if (levelSelected == 10)
 		{
 			Lev_1.SetActive(false);
 			Lev_2.SetActive(false);
@@ -177,7 +177,7 @@ public class Gameply_Menu : MonoBehaviour {
 			Lev_11.SetActive(false);
 			Lev_12.SetActive(false);
 		}
-		else if (EASY_LS.LevelSelected == 11)
+		else if (levelSelected == 11)
 		{
 			Lev_1.SetActive(false);
 			Lev_2.SetActive(false);
@@ -192,7 +192,7 @@ public class Gameply_Menu : MonoBehaviour {
 			Lev_11.SetActive(true);
 			Lev_12.SetActive(false);
 		}
-		else if (EASY_LS.LevelSelected == 12)
+		else if (levelSelected == 12)
 		{
 			Lev_1.SetActive(false);
 			Lev_2.SetActive(false);
