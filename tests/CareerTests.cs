@@ -6,11 +6,6 @@ public class CareerTests : Game
 {
 	const string PanelAds = "ad: ShownativeaddsmallBottomLeft\nad: ShownativeaddsmallBottomRight\nad: ShowHeyzapAdmobUnityStartapp\n";
 
-	static int Count(string output, string line)
-	{
-		return output.Split('\n').Count(l => l == line);
-	}
-
 	[Theory]
 	[InlineData("easy", "EASY_LS")]
 	[InlineData("medium", "NORMAL_LS")]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -50,6 +51,11 @@ public abstract class Game
 	protected static string Easy(string level)
 	{
 		return Level("easy", "EASY_LS", level);
+	}
+
+	protected static int Count(string output, string line)
+	{
+		return output.Split('\n').Count(l => l == line);
 	}
 
 	protected static GameObject Object(string name)

@@ -23,8 +23,8 @@ public class MenuTests : Game
 		string[] clicks = buttons.Split(' ');
 		string output = Run(Splash + string.Concat(clicks.Select(b => "click MainMenu " + b + "\n")) + "show " + hidden.Split(' ')[0] + " " + shown.Split(' ')[0] + "\n");
 		Assert.EndsWith(hidden + "\n" + shown + "\n", output);
-		Assert.Equal(clicks.Length, output.Split('\n').Count(line => line == "sound Menu"));
-		Assert.Equal(clicks.Count(b => b.StartsWith("Back_")), output.Split('\n').Count(line => line == "ad: ShowInterstitial"));
+		Assert.Equal(clicks.Length, Count(output, "sound Menu"));
+		Assert.Equal(clicks.Count(b => b.StartsWith("Back_")), Count(output, "ad: ShowInterstitial"));
 	}
 
 	[Fact]
