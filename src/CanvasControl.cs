@@ -41,6 +41,7 @@ public class CanvasControl : MonoBehaviour
     {
         Time.timeScale = 1;
         Application.LoadLevel(0);
+        AdsManager.Instance.DestroyNativeSmallBottomLeft();
         AdsManager.Instance.DestroyNativeSmallBottomRight();
         AdsManager.Instance.DestroyNativeSmallTopLeft();
         AdsManager.Instance.DestroyNativeSmallTopRight();

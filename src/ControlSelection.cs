@@ -7,11 +7,10 @@ public class ControlSelection : MonoBehaviour {
 	public GameObject TiltTick;
 	// Use this for initialization
 	void Start () {
-		// Only the ticks are reset here. The RCC_Settings steering flags keep whatever values they
-		// already had.
-		ButtonTick.SetActive(true);
-		TiltTick.SetActive(false);
-		SteeringTick.SetActive(false);
+		// The ticks show the steering that RCC_Settings keeps across scenes.
+		ButtonTick.SetActive(!RCC_Settings.instance.useAccelerometerForSteering && !RCC_Settings.instance.useSteeringWheelForSteering);
+		TiltTick.SetActive(RCC_Settings.instance.useAccelerometerForSteering);
+		SteeringTick.SetActive(RCC_Settings.instance.useSteeringWheelForSteering);
 
 	
 	}

@@ -39,9 +39,10 @@ public class Fuel : MonoBehaviour {
             // longer apply.
             Destroy(textsoundwarning);
             failpanel.SetActive(true);
-            // Freezes the game; Update keeps running but the drain stops since deltaTime becomes
-            // 0.
+            // Freezes the game, and stops this Update, which would show the destroyed warning
+            // again.
             Time.timeScale = 0;
+            enabled = false;
             AdsManager.Instance.ShownativeaddsmallBottomLeft();
             AdsManager.Instance.ShownativeaddsmallBottomRight();
             AdsManager.Instance.ShowHeyzapAdmobUnityStartapp();

@@ -33,9 +33,10 @@ public class GlowCubeCar3 : MonoBehaviour {
 	public void OnTriggerEnter(Collider col)
 	{
 		if (col.gameObject.tag == ("GloCube")) {
-			// The next cube must exist; touching the last one reads past the array end.
 			GloCube [EnableCubes].SetActive (false);
-			GloCube [EnableCubes+1].SetActive (true);
+			// The last cube has no next one to show.
+			if (EnableCubes+1 < length)
+				GloCube [EnableCubes+1].SetActive (true);
 			EnableCubes++;
 			}
   

@@ -123,11 +123,11 @@ public class CareerTests : Game
 	}
 
 	[Fact]
-	public void GlowCubesShowOneAtATimeAndTheLastTouchIsLoggedWhileTheGameGoesOn()
+	public void GlowCubesShowOneAtATimeAndTheLastTouchHidesTheLast()
 	{
-		string output = Run(Easy("LevelOne") + "show GloCube1 GloCube2 GloCube3\nenter GloCube\nshow GloCube1 GloCube2\nenter GloCube\nenter GloCube\nwait 10\nshow GloCube3 FuelBar\n");
+		string output = Run(Easy("LevelOne") + "show GloCube1 GloCube2 GloCube3\nenter GloCube\nshow GloCube1 GloCube2\nenter GloCube\nshow GloCube3\nenter GloCube\nshow GloCube3\n");
 		Assert.Contains("GloCube1 active\nGloCube2 inactive\nGloCube3 inactive\nGloCube1 inactive\nGloCube2 active\n", output);
-		Assert.EndsWith("IndexOutOfRangeException: Index was outside the bounds of the array.\nGloCube3 inactive\nFuelBar active fill 0.8 on\n", output);
+		Assert.EndsWith("GloCube3 active\nGloCube3 inactive\n", output);
 	}
 
 	[Fact]
@@ -157,8 +157,7 @@ public class CareerTests : Game
 	{
 		string output = Run(Easy("LevelFour") + "hit damage\nclick CanvasControl Pause\nclick CanvasControl Restart\nwait 0.1\nshow HealthBar Lev_4 PausePanel\nclick CanvasControl Main_Menu\nwait 0.02\n");
 		Assert.Equal(2, Count(output, "scene 2"));
-		Assert.Contains("HealthBar active fill 1 on\nLev_4 active\nPausePanel inactive\n", output);
-		Assert.Contains("ad: DestroyNativeSmallTopRight\nscene 0\n", output);
+		Assert.Contains("HealthBar active fill 1 on\nLev_4 active\nPausePanel inactive\nad: DestroyNativeSmallBottomLeft\nad: DestroyNativeSmallBottomRight\nad: DestroyNativeSmallTopLeft\nad: DestroyNativeSmallTopRight\nscene 0\n", output);
 		Assert.Equal(1, Time.timeScale);
 	}
 
