@@ -61,12 +61,10 @@ public class CanvasControl : MonoBehaviour
         EASY_LS.LevelSelected++;
         if (EASY_LS.LevelSelected >= 1 && EASY_LS.LevelSelected <= 12)
         {
-            #region Modification
             // Scene index 2 is the same one EASY_LS loads for every easy level.
             Application.LoadLevel(2);
             AdsManager.Instance.DestroyNativeSmallBottomLeft();
             AdsManager.Instance.DestroyNativeSmallBottomRight();
-            #endregion
         }
     }
     public void Nextnormal()
@@ -75,11 +73,9 @@ public class CanvasControl : MonoBehaviour
         NORMAL_LS.LevelSelected++;
         if (NORMAL_LS.LevelSelected >= 1 && NORMAL_LS.LevelSelected <= 12)
         {
-            #region Modification
             Application.LoadLevel(3);
             AdsManager.Instance.DestroyNativeSmallBottomLeft();
             AdsManager.Instance.DestroyNativeSmallBottomRight();
-            #endregion
         }
     }
     public void Nexthard()
@@ -88,11 +84,9 @@ public class CanvasControl : MonoBehaviour
         HARD_LS.LevelSelected++;
         if (HARD_LS.LevelSelected >= 1 && HARD_LS.LevelSelected <= 12)
         {
-            #region Modification
             Application.LoadLevel(4);
             AdsManager.Instance.DestroyNativeSmallBottomLeft();
             AdsManager.Instance.DestroyNativeSmallBottomRight();
-            #endregion
         }
     }
 }
