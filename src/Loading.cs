@@ -5,7 +5,7 @@ public class Loading : MonoBehaviour
 {
 	void Start ()
 	{
-		StartCoroutine(loadi());
+		StartCoroutine(loadMenu());
         AdsManager.Instance.ShowStartappSplash();
         AdsManager.Instance.ShownativeaddLargeTopLeft();
         AdsManager.Instance.ShownativeaddLargeTopRight();
@@ -20,7 +20,7 @@ public class Loading : MonoBehaviour
 	/// <summary>
 	/// Waits 17 seconds, then loads scene 1 and removes the large native ads shown in Start.
 	/// </summary>
-	IEnumerator loadi()
+	IEnumerator loadMenu()
 	{
 		yield return new WaitForSeconds(17f);
 		Application.LoadLevel(1);
